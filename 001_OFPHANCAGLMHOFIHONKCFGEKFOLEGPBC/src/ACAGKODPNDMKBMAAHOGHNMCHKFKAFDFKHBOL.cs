@@ -6,6 +6,20 @@ using System.Security.Cryptography;
 
 namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB {
     internal partial class ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL {
+        private static byte[] WHiY0G2iU = new byte[0];
+        private static byte[] HZBkE80r9 = new byte[0];
+
+        private static SymmetricAlgorithm HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC() {
+            return Aes.Create();
+        }
+
+        private static AssemblyName ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(Assembly assembly) {
+            return assembly.GetName();
+        }
+
+        private static byte[] MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(string s) {
+            return System.Text.Encoding.UTF8.GetBytes(s);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HBJFKINCBHHMHFBCEHNPDEHGNIIMOFGLNGBK(int b) {
