@@ -3,23 +3,12 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
+using System.Text;
 
 namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB {
     internal partial class ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL {
         private static byte[] WHiY0G2iU = new byte[0];
         private static byte[] HZBkE80r9 = new byte[0];
-
-        private static SymmetricAlgorithm HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC() {
-            return Aes.Create();
-        }
-
-        private static AssemblyName ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(Assembly assembly) {
-            return assembly.GetName();
-        }
-
-        private static byte[] MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(string s) {
-            return System.Text.Encoding.UTF8.GetBytes(s);
-        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HBJFKINCBHHMHFBCEHNPDEHGNIIMOFGLNGBK(int b) {
@@ -67,7 +56,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB {
                     iv[15] = token[7];
                 }
 
-                SymmetricAlgorithm algorithm = HBOJAEGEGCBKADDCJKEHBAEKOMPHICMJEPIC();
+                SymmetricAlgorithm algorithm = Aes.Create();
                 algorithm.Mode = CipherMode.CBC;
                 ICryptoTransform decryptor = algorithm.CreateDecryptor(q, iv);
                 MemoryStream output = new MemoryStream();
@@ -83,7 +72,7 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB {
             }
 
             if (HZBkE80r9.Length == 0) {
-                HZBkE80r9 = MJIGCPFNNKGADGELNOPFEOKJBEOPBNBJPBDC(ONPABJAOEIGDEHMFNLLHIGDBKPCIOPHIGELB(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly).ToString());
+                HZBkE80r9 = Encoding.UTF8.GetBytes(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly.GetName().ToString());
             }
 
             // If b is negative or fewer than four bytes remain, the read throws, ndx stays 0 and
