@@ -7,21 +7,21 @@ using System.Text;
 
 namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB {
     internal partial class ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL {
-        private static byte[] WHiY0G2iU = new byte[0];
-        private static byte[] HZBkE80r9 = new byte[0];
+        private static byte[] decryptedResource = new byte[0];
+        private static byte[] assemblyNameBytes = new byte[0];
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool HBJFKINCBHHMHFBCEHNPDEHGNIIMOFGLNGBK(int b) {
+        internal static bool HBJFKINCBHHMHFBCEHNPDEHGNIIMOFGLNGBK(int offset) {
             // Both tables are built only on the first call, while the cached array is still empty;
             // later calls reuse them.
-            if (WHiY0G2iU.Length == 0) {
+            if (decryptedResource.Length == 0) {
                 Assembly assembly = typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly;
                 BinaryReader reader = new BinaryReader(assembly.GetManifestResourceStream("f659de47-09eb-4f0d-b941-0951ca00a478"));
                 reader.BaseStream.Position = 0L;
-                byte[] e = reader.ReadBytes((int)reader.BaseStream.Length);
+                byte[] encrypted = reader.ReadBytes((int)reader.BaseStream.Length);
 
                 // placeholder key
-                byte[] q = new byte[32];
+                byte[] key = new byte[32];
 
                 byte[] iv = new byte[16];
                 iv[0] = 136;
@@ -58,41 +58,41 @@ namespace OFPHANCAGLMHOFIHONKCFGEKFOLEGPBCBDHB {
 
                 SymmetricAlgorithm algorithm = Aes.Create();
                 algorithm.Mode = CipherMode.CBC;
-                ICryptoTransform decryptor = algorithm.CreateDecryptor(q, iv);
+                ICryptoTransform decryptor = algorithm.CreateDecryptor(key, iv);
                 MemoryStream output = new MemoryStream();
                 CryptoStream cryptoStream = new CryptoStream(output, decryptor, CryptoStreamMode.Write);
-                cryptoStream.Write(e, 0, e.Length);
+                cryptoStream.Write(encrypted, 0, encrypted.Length);
                 // Without this the final block and padding are not processed, and the output would
                 // be incomplete.
                 cryptoStream.FlushFinalBlock();
-                WHiY0G2iU = output.ToArray();
+                decryptedResource = output.ToArray();
                 output.Close();
                 cryptoStream.Close();
                 reader.Close();
             }
 
-            if (HZBkE80r9.Length == 0) {
-                HZBkE80r9 = Encoding.UTF8.GetBytes(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly.GetName().ToString());
+            if (assemblyNameBytes.Length == 0) {
+                assemblyNameBytes = Encoding.UTF8.GetBytes(typeof(ACAGKODPNDMKBMAAHOGHNMCHKFKAFDFKHBOL).Assembly.GetName().ToString());
             }
 
-            // If b is negative or fewer than four bytes remain, the read throws, ndx stays 0 and
+            // If offset is negative or fewer than four bytes remain, the read throws, ndx stays 0 and
             // entry 0 is checked instead.
             int ndx = 0;
             try {
-                byte[] dd = new byte[4];
-                dd[0] = WHiY0G2iU[b];
-                dd[1] = WHiY0G2iU[b + 1];
-                dd[2] = WHiY0G2iU[b + 2];
-                dd[3] = WHiY0G2iU[b + 3];
+                byte[] indexBytes = new byte[4];
+                indexBytes[0] = decryptedResource[offset];
+                indexBytes[1] = decryptedResource[offset + 1];
+                indexBytes[2] = decryptedResource[offset + 2];
+                indexBytes[3] = decryptedResource[offset + 3];
                 // BitConverter uses machine byte order; on little-endian, bytes 01 00 00 00 give
                 // 1.
-                ndx = BitConverter.ToInt32(dd, 0);
+                ndx = BitConverter.ToInt32(indexBytes, 0);
             } catch {
             }
             try {
                 // Only an entry equal to exactly 128 counts as valid; an index outside the table
                 // gives false.
-                if (HZBkE80r9[ndx] == 128) {
+                if (assemblyNameBytes[ndx] == 128) {
                     return true;
                 }
             } catch {
